@@ -972,19 +972,16 @@ namespace PluginBase2.Pca
             projectionsScatterPlot2D.Invalidate(true);
         }
 
-        /// <summary>
-        /// No table entry is changed here. The button only redraws the 3D plot.
-        /// </summary>
         private void Points3DSymbolTypeButtonProj_OnClick(object sender, EventArgs e)
         {
-            projectionsScatterPlot3D.InvalidateData();
-            projectionsScatterPlot3D.RefreshView();
+            var dialog = new SymbolTypeQueryForm();
+            Set3DEntries(projectionsTableView, rows => rows, dialog, () => dialog.SymbolTypeIndex, result.projectionsTable, result.projectionsType3DIndex, projectionsScatterPlot3D);
         }
 
         private void Points3DSymbolSizeButtonProj_OnClick(object sender, EventArgs e)
         {
-            projectionsScatterPlot3D.InvalidateData();
-            projectionsScatterPlot3D.RefreshView();
+            var dialog = new IntQueryForm(4, 0, 100);
+            Set3DEntries(projectionsTableView, rows => rows, dialog, () => dialog.Value, result.projectionsTable, result.projectionsSize3DIndex, projectionsScatterPlot3D);
         }
 
         private void CategoriesSymbolColorButtonProj_OnClick(object sender, EventArgs e)
@@ -1059,10 +1056,14 @@ namespace PluginBase2.Pca
 
         private void Categories3DSymbolTypeButtonProj_OnClick(object sender, EventArgs e)
         {
+            var dialog = new SymbolTypeQueryForm();
+            Set3DEntries(projectionsCategoriesTableView, ProjectionsGetPointIndices, dialog, () => dialog.SymbolTypeIndex, result.projectionsTable, result.projectionsType3DIndex, projectionsScatterPlot3D);
         }
 
         private void Categories3DSymbolSizeButtonProj_OnClick(object sender, EventArgs e)
         {
+            var dialog = new IntQueryForm(4, 1, 100);
+            Set3DEntries(projectionsCategoriesTableView, ProjectionsGetPointIndices, dialog, () => dialog.Value, result.projectionsTable, result.projectionsSize3DIndex, projectionsScatterPlot3D);
         }
 
         private void MultipleColorsButtonProj_OnClick(object sender, EventArgs e)
@@ -1195,14 +1196,38 @@ namespace PluginBase2.Pca
 
         private void Points3DSymbolTypeButtonLoading_OnClick(object sender, EventArgs e)
         {
-            loadingsScatterPlot3D.InvalidateData();
-            loadingsScatterPlot3D.RefreshView();
+            var dialog = new SymbolTypeQueryForm();
+            Set3DEntries(loadingsTableView, rows => rows, dialog, () => dialog.SymbolTypeIndex, result.loadingsTable, result.loadingsType3DIndex, loadingsScatterPlot3D);
         }
 
         private void Points3DSymbolSizeButtonLoading_OnClick(object sender, EventArgs e)
         {
-            loadingsScatterPlot3D.InvalidateData();
-            loadingsScatterPlot3D.RefreshView();
+            var dialog = new IntQueryForm(4, 0, 100);
+            Set3DEntries(loadingsTableView, rows => rows, dialog, () => dialog.Value, result.loadingsTable, result.loadingsSize3DIndex, loadingsScatterPlot3D);
+        }
+
+        /// <summary>
+        /// Shared by the 3D symbol type and size buttons: asks with the dialog of the 2D twin and
+        /// sets the 3D column for the points that pointIndices gives for the rows selected in view.
+        /// </summary>
+        private void Set3DEntries(BaseLib.Forms.Table.TableView view, Func<int[], IEnumerable<int>> pointIndices, Form dialog, Func<int> getValue, VirtualDataTable2 table, int column, UtilsWf.Scatter3D.ScatterPlot3D plot)
+        {
+            int[] selectedRows = view.GetSelectedRows();
+            if (selectedRows.Length == 0)
+            {
+                MessageBox.Show(Utils.Properties.Resources.Please_select_some_rows);
+                return;
+            }
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                var value = getValue();
+                foreach (int row in pointIndices(selectedRows))
+                {
+                    table.SetEntry(row, column, value);
+                }
+            }
+            plot.InvalidateData();
+            plot.RefreshView();
         }
 
         private void CategoriesSymbolColorButtonLoading_OnClick(object sender, EventArgs e)
@@ -1277,10 +1302,14 @@ namespace PluginBase2.Pca
 
         private void Categories3DSymbolTypeButtonLoading_OnClick(object sender, EventArgs e)
         {
+            var dialog = new SymbolTypeQueryForm();
+            Set3DEntries(loadingsCategoriesTableView, LoadingsGetPointIndices, dialog, () => dialog.SymbolTypeIndex, result.loadingsTable, result.loadingsType3DIndex, loadingsScatterPlot3D);
         }
 
         private void Categories3DSymbolSizeButtonLoading_OnClick(object sender, EventArgs e)
         {
+            var dialog = new IntQueryForm(4, 1, 100);
+            Set3DEntries(loadingsCategoriesTableView, LoadingsGetPointIndices, dialog, () => dialog.Value, result.loadingsTable, result.loadingsSize3DIndex, loadingsScatterPlot3D);
         }
 
         private void MultipleColorsButtonLoading_OnClick(object sender, EventArgs e)
