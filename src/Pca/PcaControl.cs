@@ -1226,6 +1226,8 @@ namespace PluginBase2.Pca
                     table.SetEntry(row, column, value);
                 }
             }
+            // Redraws the points tables with the rest of the view, then the 3D plot.
+            Invalidate(true);
             plot.InvalidateData();
             plot.RefreshView();
         }

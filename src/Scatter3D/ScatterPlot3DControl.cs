@@ -38,12 +38,13 @@ namespace PluginBase2.Scatter3D
 
             scatterPlot.GetPointProperties = GetPointProperties;
             tableView.TableModel = result.pointsTable;
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 500 };
+            Size = new System.Drawing.Size(900, 550);
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
             split.Panel1.Controls.Add(scatterPlot);
             split.Panel2.Controls.Add(tableView);
             Controls.Add(split);
             Controls.Add(boxPanel);
-            Size = new System.Drawing.Size(900, 550);
+            split.SplitterDistance = 550;
 
             // The first three columns start on the axes; with fewer columns the last one repeats.
             for (int i = 0; i < axisBoxes.Length; i++) {
