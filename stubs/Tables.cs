@@ -38,14 +38,13 @@ namespace BaseLibS.Table
         private readonly List<RenderTableCell> renderers = new List<RenderTableCell>();
         protected readonly List<bool> persistent = new List<bool>();
 
+        /// <summary>
+        /// The host names and describes each table; nothing here reads either.
+        /// </summary>
         protected TableModel(string name, string description)
         {
-            Name = name;
-            Description = description;
         }
 
-        public string Name { get; }
-        public string Description { get; }
         public abstract long RowCount { get; }
         public int ColumnCount => names.Count;
 
