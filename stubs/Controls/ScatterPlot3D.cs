@@ -14,21 +14,15 @@ namespace UtilsWf.Scatter3D
         private const int margin = 30;
         private static readonly double depthX = 0.5 * Math.Cos(Math.PI / 6);
         private static readonly double depthY = 0.5 * Math.Sin(Math.PI / 6);
-        private readonly ComboBox labelBox = new ComboBox();
+        private readonly LabelChoiceBox labelBox = new LabelChoiceBox();
         private readonly double[] ranges = { double.NaN, 0, 0, 0, 0, 0 };
         private string[] labels;
-        private Action<int> labelCallback;
-        private bool fillingLabelBox;
 
         public ScatterPlot3D()
         {
             DoubleBuffered = true;
             ResizeRedraw = true;
             BackColor = Color.White;
-            labelBox.Dock = DockStyle.Top;
-            labelBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            labelBox.Visible = false;
-            labelBox.SelectedIndexChanged += LabelBoxChanged;
             Controls.Add(labelBox);
         }
 
@@ -63,17 +57,7 @@ namespace UtilsWf.Scatter3D
             Invalidate();
         }
 
-        public void SetLabelOptions(string[] options, Action<int> callback)
-        {
-            fillingLabelBox = true;
-            labelBox.Items.Clear();
-            labelBox.Items.AddRange(options ?? new string[0]);
-            if (labelBox.Items.Count > 0)
-                labelBox.SelectedIndex = 0;
-            fillingLabelBox = false;
-            labelCallback = callback;
-            labelBox.Visible = true;
-        }
+        public void SetLabelOptions(string[] options, Action<int> callback) => labelBox.SetOptions(options, 0, callback);
 
         public void InitScatterPlotData()
         {
@@ -85,42 +69,13 @@ namespace UtilsWf.Scatter3D
 
         public void RefreshView() => Invalidate();
 
-        private void LabelBoxChanged(object sender, EventArgs e)
-        {
-            if (!fillingLabelBox && labelBox.SelectedIndex >= 0)
-                labelCallback?.Invoke(labelBox.SelectedIndex);
-        }
-
         private int PointCount => XValues == null || YValues == null || ZValues == null ? 0 : Math.Min(XValues.Count, Math.Min(YValues.Count, ZValues.Count));
 
         private void ComputeRanges()
         {
             ScatterPlotValues[] all = { XValues, YValues, ZValues };
             for (int a = 0; a < 3; a++)
-            {
-                double min = double.PositiveInfinity;
-                double max = double.NegativeInfinity;
-                for (int i = 0; i < (all[a]?.Count ?? 0); i++)
-                {
-                    double v = all[a][i];
-                    if (double.IsNaN(v) || double.IsInfinity(v))
-                        continue;
-                    min = Math.Min(min, v);
-                    max = Math.Max(max, v);
-                }
-                if (min > max)
-                {
-                    min = -1;
-                    max = 1;
-                }
-                if (max == min)
-                {
-                    min -= 1;
-                    max += 1;
-                }
-                ranges[2 * a] = min;
-                ranges[2 * a + 1] = max;
-            }
+                ScatterPlotValues.Range(all[a], out ranges[2 * a], out ranges[2 * a + 1]);
         }
 
         // Scales a value of the given axis to [-1, 1].

@@ -14,18 +14,12 @@ namespace PluginBase.Scatter
     public class ScatterPlotView2 : UserControl
     {
         public readonly ScatterPlotMainView mainView;
-        private readonly ComboBox labelBox = new ComboBox();
+        private readonly LabelChoiceBox labelBox = new LabelChoiceBox();
         private int[] selection = new int[0];
-        private Action<int> labelCallback;
-        private bool fillingLabelBox;
 
         public ScatterPlotView2()
         {
             mainView = new ScatterPlotMainView(this) { Dock = DockStyle.Fill };
-            labelBox.Dock = DockStyle.Top;
-            labelBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            labelBox.Visible = false;
-            labelBox.SelectedIndexChanged += LabelBoxChanged;
             Controls.Add(mainView);
             Controls.Add(labelBox);
             SelectionColor = new Color2(255, 255, 0, 0);
@@ -57,17 +51,7 @@ namespace PluginBase.Scatter
 
         public void SetLabels(string[] labels) => mainView.SetLabels(labels);
 
-        public void SetLabelOptions(string[] options, int selected, Action<int> callback)
-        {
-            fillingLabelBox = true;
-            labelBox.Items.Clear();
-            labelBox.Items.AddRange(options ?? new string[0]);
-            if (selected >= 0 && selected < labelBox.Items.Count)
-                labelBox.SelectedIndex = selected;
-            fillingLabelBox = false;
-            labelCallback = callback;
-            labelBox.Visible = true;
-        }
+        public void SetLabelOptions(string[] options, int selected, Action<int> callback) => labelBox.SetOptions(options, selected, callback);
 
         public void InitScatterPlotData()
         {
@@ -76,12 +60,6 @@ namespace PluginBase.Scatter
         }
 
         public void InvalidateData() => mainView.Invalidate();
-
-        private void LabelBoxChanged(object sender, EventArgs e)
-        {
-            if (!fillingLabelBox && labelBox.SelectedIndex >= 0)
-                labelCallback?.Invoke(labelBox.SelectedIndex);
-        }
     }
 
     public class ScatterPlotMainView : Control
@@ -114,32 +92,11 @@ namespace PluginBase.Scatter
 
         internal void ComputeRanges()
         {
-            Range(owner.XValues, out xMin, out xMax);
-            Range(owner.YValues, out yMin, out yMax);
+            ScatterPlotValues.Range(owner.XValues, out xMin, out xMax);
+            ScatterPlotValues.Range(owner.YValues, out yMin, out yMax);
         }
 
         private int PointCount => owner.XValues == null || owner.YValues == null ? 0 : Math.Min(owner.XValues.Count, owner.YValues.Count);
-
-        private static void Range(ScatterPlotValues values, out double min, out double max)
-        {
-            min = double.PositiveInfinity;
-            max = double.NegativeInfinity;
-            for (int i = 0; i < (values?.Count ?? 0); i++)
-            {
-                if (double.IsNaN(values[i]) || double.IsInfinity(values[i]))
-                    continue;
-                min = Math.Min(min, values[i]);
-                max = Math.Max(max, values[i]);
-            }
-            if (min > max)
-            {
-                min = 0;
-                max = 1;
-            }
-            double pad = max > min ? (max - min) * 0.05 : Math.Max(Math.Abs(min) * 0.1, 0.5);
-            min -= pad;
-            max += pad;
-        }
 
         private Rectangle PlotArea => new Rectangle(margin, 10, Math.Max(1, ClientSize.Width - margin - 10), Math.Max(1, ClientSize.Height - margin - 10));
 
