@@ -1226,8 +1226,8 @@ namespace PluginBase2.Pca
                     table.SetEntry(row, column, value);
                 }
             }
-            // Redraws the points tables with the rest of the view, then the 3D plot.
-            Invalidate(true);
+            // Redraws the points table of the view that plot belongs to, then the 3D plot.
+            (plot == projectionsScatterPlot3D ? projectionsTableView : loadingsTableView).Invalidate(true);
             plot.InvalidateData();
             plot.RefreshView();
         }

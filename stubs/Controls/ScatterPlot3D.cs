@@ -115,7 +115,7 @@ namespace UtilsWf.Scatter3D
                 PointF p = Project(Scale(0, XValues[i]), Scale(1, YValues[i]), Scale(2, ZValues[i]), area);
                 Symbol3DProperties props = GetPointProperties?.Invoke(i) ?? new Symbol3DProperties(Color2.DarkGray, 6, 1);
                 float r = props.Size / 2f;
-                wg.FillEllipse(new Brush2(props.Color), p.X - r, p.Y - r, props.Size, props.Size);
+                SymbolType.allSymbols[props.Type].Draw(props.Size, p.X, p.Y, wg, new Pen2(props.Color), new Brush2(props.Color));
                 if (labels != null && i < labels.Length && !string.IsNullOrEmpty(labels[i]))
                     g.DrawString(labels[i], Font, Brushes.Black, p.X + r + 2, p.Y - Font.Height / 2f);
             }
