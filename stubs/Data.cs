@@ -63,6 +63,7 @@ namespace PerseusApi.Generic
         void AddCategoryColumn(string name, string description, string[][] values);
         void ClearCategoryColumns();
         void AddMultiNumericColumn(string name, string description, double[][] values);
+        void ClearMultiNumericColumns();
     }
 
     /// <summary>
@@ -189,6 +190,13 @@ namespace HostLibraries
             multiNumericColumnNames.Add(name);
             multiNumericColumnDescriptions.Add(description);
             multiNumericColumns.Add(values);
+        }
+
+        public void ClearMultiNumericColumns()
+        {
+            multiNumericColumnNames = new List<string>();
+            multiNumericColumnDescriptions = new List<string>();
+            multiNumericColumns = new List<double[][]>();
         }
 
         public string[][] GetCategoryColumnAt(int index) => categoryColumns[index];

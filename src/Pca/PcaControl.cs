@@ -445,9 +445,9 @@ namespace PluginBase2.Pca
         /// Rebuilds the data from all components except the chosen ones and sends it as a new
         /// matrix. Entry (i, j) is the sum over kept components k of loadings[i, k] *
         /// projections[j, k], plus means[i]. Loadings rows index matrix rows and projections rows
-        /// index matrix columns, so the result has the shape of the original values. With ncols = 5
-        /// and indices {0, 2} mapped to raw components {3, 1}, only raw components 0, 2 and 4
-        /// contribute. The triple loop costs rows times components squared.
+        /// index matrix columns, so the result has the shape of the original values. With 5
+        /// components and indices {0, 2} mapped to raw components {3, 1}, only raw components 0, 2
+        /// and 4 contribute. The triple loop costs rows times columns times components.
         /// </summary>
         private void SubtractComponents(int[] indices)
         {
@@ -459,16 +459,15 @@ namespace PluginBase2.Pca
             // unsorted input, and a component would then be kept or dropped at random.
             Array.Sort(indices);
             var nrows = result.loadings.GetLength(0);
-            var ncols = result.loadings.GetLength(1);
+            var ncols = result.projections.GetLength(0);
             var r = new double[nrows, ncols];
             for (int i = 0; i < nrows; i++)
             {
                 for (int j = 0; j < ncols; j++)
                 {
                     r[i, j] = 0;
-                    // The inner loop runs k up to ncols, the number of loadings columns. This
-                    // assumes loadings and projections share that column count.
-                    for (int k = 0; k < ncols; k++)
+                    // The inner loop runs k over the components, the loadings columns.
+                    for (int k = 0; k < result.loadings.GetLength(1); k++)
                     {
                         if (Array.BinarySearch(indices, k) < 0)
                             r[i, j] += result.loadings[i, k] * result.projections[j, k];
@@ -745,7 +744,8 @@ namespace PluginBase2.Pca
         /// <summary>
         /// Exports every component, not just the 20 in the boxes. Columns are in display order and
         /// named Component 1 to Component kMax. The clone keeps the row annotations, which still
-        /// line up because loadings rows correspond to matrix rows.
+        /// line up because loadings rows correspond to matrix rows. Annotation rows described the
+        /// source columns and are cleared.
         /// </summary>
         private void ExportLoadingsButton_OnClick(object sender, EventArgs e)
         {
@@ -767,6 +767,8 @@ namespace PluginBase2.Pca
                 cn.Add("Component " + (k + 1));
             }
             newMatrix.ColumnNames = cn;
+            newMatrix.ColumnDescriptions = cn;
+            newMatrix.ClearAnnotationRows();
             createNewMatrix(newMatrix);
         }
 
@@ -803,6 +805,7 @@ namespace PluginBase2.Pca
             newMatrix.CategoryColumnNames = new List<string>();
             newMatrix.CategoryColumnDescriptions = new List<string>();
             newMatrix.ClearCategoryColumns();
+            newMatrix.ClearMultiNumericColumns();
             // The former column names become a string column "Item". This must happen before
             // ColumnNames is overwritten on the next line.
             newMatrix.StringColumnNames = new List<string>(new[] { "Item" });
@@ -913,6 +916,7 @@ namespace PluginBase2.Pca
                     result.projectionsTable.SetEntry(row, result.projectionsColorIndex, color2);
                 }
             }
+            cd.Dispose();
             projectionsTableView.Invalidate(true);
             projectionsScatterPlot1D.InvalidateData();
             projectionsScatterPlot1D.Invalidate(true);
@@ -939,6 +943,7 @@ namespace PluginBase2.Pca
                     result.projectionsTable.SetEntry(row, result.projectionsTypeIndex, symbolTypeIndex);
                 }
             }
+            dialog.Dispose();
             projectionsTableView.Invalidate(true);
             projectionsScatterPlot1D.InvalidateData();
             projectionsScatterPlot1D.Invalidate(true);
@@ -965,6 +970,7 @@ namespace PluginBase2.Pca
                     result.projectionsTable.SetEntry(row, result.projectionsSizeIndex, symbolSize);
                 }
             }
+            dialog.Dispose();
             projectionsTableView.Invalidate(true);
             projectionsScatterPlot1D.InvalidateData();
             projectionsScatterPlot1D.Invalidate(true);
@@ -1003,6 +1009,7 @@ namespace PluginBase2.Pca
                     result.projectionsTable.SetEntry(row, result.projectionsColorIndex, color2);
                 }
             }
+            cd.Dispose();
             projectionsTableView.Invalidate(true);
             projectionsScatterPlot2D.InvalidateData();
             projectionsScatterPlot2D.Invalidate(true);
@@ -1026,6 +1033,7 @@ namespace PluginBase2.Pca
                     result.projectionsTable.SetEntry(row, result.projectionsTypeIndex, symbolTypeIndex);
                 }
             }
+            dialog.Dispose();
             projectionsTableView.Invalidate(true);
             projectionsScatterPlot2D.InvalidateData();
             projectionsScatterPlot2D.Invalidate(true);
@@ -1049,6 +1057,7 @@ namespace PluginBase2.Pca
                     result.projectionsTable.SetEntry(row, result.projectionsSizeIndex, symbolSize);
                 }
             }
+            dialog.Dispose();
             projectionsTableView.Invalidate(true);
             projectionsScatterPlot2D.InvalidateData();
             projectionsScatterPlot2D.Invalidate(true);
@@ -1137,6 +1146,7 @@ namespace PluginBase2.Pca
                     result.loadingsTable.SetEntry(row, result.loadingsColorIndex, color2);
                 }
             }
+            cd.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot1D.InvalidateData();
             loadingsScatterPlot1D.Invalidate(true);
@@ -1163,6 +1173,7 @@ namespace PluginBase2.Pca
                     result.loadingsTable.SetEntry(row, result.loadingsTypeIndex, symbolTypeIndex);
                 }
             }
+            dialog.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot1D.InvalidateData();
             loadingsScatterPlot1D.Invalidate(true);
@@ -1187,6 +1198,7 @@ namespace PluginBase2.Pca
                     result.loadingsTable.SetEntry(row, result.loadingsSizeIndex, symbolSize);
                 }
             }
+            dialog.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot1D.InvalidateData();
             loadingsScatterPlot1D.Invalidate(true);
@@ -1226,6 +1238,7 @@ namespace PluginBase2.Pca
                     table.SetEntry(row, column, value);
                 }
             }
+            dialog.Dispose();
             // Redraws the points table of the view that plot belongs to, then the 3D plot.
             (plot == projectionsScatterPlot3D ? projectionsTableView : loadingsTableView).Invalidate(true);
             plot.InvalidateData();
@@ -1251,6 +1264,7 @@ namespace PluginBase2.Pca
                     result.loadingsTable.SetEntry(row, result.loadingsColorIndex, color2);
                 }
             }
+            cd.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot2D.InvalidateData();
             loadingsScatterPlot2D.Invalidate(true);
@@ -1274,6 +1288,7 @@ namespace PluginBase2.Pca
                     result.loadingsTable.SetEntry(row, result.loadingsTypeIndex, symbolTypeIndex);
                 }
             }
+            dialog.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot2D.InvalidateData();
             loadingsScatterPlot2D.Invalidate(true);
@@ -1297,6 +1312,7 @@ namespace PluginBase2.Pca
                     result.loadingsTable.SetEntry(row, result.loadingsSizeIndex, symbolSize);
                 }
             }
+            dialog1.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot2D.InvalidateData();
             loadingsScatterPlot2D.Invalidate(true);

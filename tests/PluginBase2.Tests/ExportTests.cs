@@ -49,11 +49,13 @@ namespace PluginBase2.Tests
             AssertValues(m, (i, k) => result.loadings[i, result.order[k]]);
             Assert.Equal(data.StringColumns[0], m.StringColumns[0]);
             Assert.Equal(new[] { "Pathway" }, m.CategoryColumnNames);
+            Assert.Equal(0, m.CategoryRowCount);
         }
 
         [Fact]
         public void ExportProjectionsTurnsColumnsIntoRows()
         {
+            data.AddMultiNumericColumn("Peaks", "", Enumerable.Repeat(new[] { 1.0 }, 24).ToArray());
             IMatrixData m = Export("exportProjectionsButton");
 
             Assert.Equal(6, m.RowCount);
@@ -64,6 +66,7 @@ namespace PluginBase2.Tests
             Assert.Equal(new[] { "B" }, m.GetCategoryColumnEntryAt(0, 4));
             Assert.Empty(m.NumericColumnNames);
             Assert.Equal(0, m.CategoryRowCount);
+            Assert.Empty(Field<List<double[][]>>(m, "multiNumericColumns"));
             // The source matrix is unchanged.
             Assert.Equal(6, result.mdata.ColumnCount);
             Assert.Equal(1, result.mdata.CategoryRowCount);
