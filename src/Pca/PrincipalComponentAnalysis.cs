@@ -199,19 +199,15 @@ namespace PluginBase2.Pca {
 			}
 		}
 
-		private static void Calc1(int i, IList<double> values, IList<string[]> annot, IList<string> allTerms, double[] allPvals, double[] allDiffs, IList<int> allSize) {
+		private static void TestTerm(int i, IList<double> values, IList<string[]> annot, IList<string> allTerms, double[] allPvals, double[] allDiffs, IList<int> allSize) {
 			var l1 = new List<double>();
 			var l2 = new List<double>();
 			for (int j = 0; j < values.Count; j++) {
 				// BinarySearch needs each row's term array to be sorted; an unsorted row can miss
 				// a term it contains.
-				int index = Array.BinarySearch(annot[j], allTerms[i]);
-				bool matches = index >= 0;
-				if (matches) { l1.Add(values[j]); } else { l2.Add(values[j]); }
+				if (Array.BinarySearch(annot[j], allTerms[i]) >= 0) { l1.Add(values[j]); } else { l2.Add(values[j]); }
 			}
-			var data1 = l1.ToArray();
-			var data2 = l2.ToArray();
-			Test(data1, data2, out allPvals[i], out allDiffs[i]);
+			Test(l1.ToArray(), l2.ToArray(), out allPvals[i], out allDiffs[i]);
 			allSize[i] = l1.Count;
 		}
 
@@ -228,8 +224,7 @@ namespace PluginBase2.Pca {
 			int[] allSize = new int[n];
 			// Each term writes only its own slot in the result arrays, so the threads share no
 			// writable state.
-			var td=new ThreadDistributor(nthreads, n, x => Calc1(x, values, annot, allTerms, allPvals, allDiffs, allSize));
-			td.Start();
+			new ThreadDistributor(nthreads, n, x => TestTerm(x, values, annot, allTerms, allPvals, allDiffs, allSize)).Start();
 			var allBh = new double[n];
 			var order = ArrayUtils.Order(allPvals);
 			for (int i = 0; i < n; i++) {
@@ -253,22 +248,22 @@ namespace PluginBase2.Pca {
 			}
 			// The kept indices are applied to every parallel array so that term, p, difference,
 			// FDR and size stay aligned.
-			var mto = indices.ToArray();
-			allPvals = ArrayUtils.SubArray(allPvals, mto);
-			allDiffs = ArrayUtils.SubArray(allDiffs, mto);
-			allBh = ArrayUtils.SubArray(allBh, mto);
-			allTerms = ArrayUtils.SubArray(allTerms, mto);
-			allSize = ArrayUtils.SubArray(allSize, mto);
+			var kept = indices.ToArray();
+			allPvals = ArrayUtils.SubArray(allPvals, kept);
+			allDiffs = ArrayUtils.SubArray(allDiffs, kept);
+			allBh = ArrayUtils.SubArray(allBh, kept);
+			allTerms = ArrayUtils.SubArray(allTerms, kept);
+			allSize = ArrayUtils.SubArray(allSize, kept);
 			result.Add(component, categoryName, allTerms, allPvals, allDiffs, allBh, allSize);
 		}
 		
 		private static string[] GetAllTerms(IEnumerable<string[]> annot) {
-			var l = new HashSet<string>();
+			var terms = new HashSet<string>();
 			foreach (string[] values in annot) {
-				l.UnionWith(values);
+				terms.UnionWith(values);
 			}
-			var allTerms = l.ToArray();
-			Array.Sort<string>(allTerms);
+			var allTerms = terms.ToArray();
+			Array.Sort(allTerms);
 			// The empty term is dropped so rows with no annotation are not tested as a category of
 			// their own.
 			allTerms = allTerms.Remove("");
