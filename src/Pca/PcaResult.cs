@@ -52,19 +52,19 @@ namespace PluginBase2.Pca {
 			t.AddColumn("Size", 40, ColumnType.Integer, "");
 			t.AddColumn("Benj. Hoch. FDR", 70, ColumnType.Numeric, "");
 			for (int i = 0; i < r.Count; i++) {
-				DataRow2 du = t.NewRow();
+				DataRow2 row = t.NewRow();
 				// Components are stored zero-based and shown one-based, so stored component 0 is
 				// shown as 1.
-				du["Component"] = r.GetComponentAt(i) + 1;
-				du["Type"] = r.GetTypeAt(i);
-				du["Name"] = r.GetNameAt(i);
+				row["Component"] = r.GetComponentAt(i) + 1;
+				row["Type"] = r.GetTypeAt(i);
+				row["Name"] = r.GetNameAt(i);
 				// Values are rounded to five significant digits for display only; 0.000123456 is
 				// shown as 0.00012346.
-				du["P value"] = NumUtils.RoundSignificantDigits(r.GetPvalueAt(i), 5);
-				du["Difference"] = NumUtils.RoundSignificantDigits(r.GetDistanceAt(i), 5);
-				du["Size"] = r.GetSizeAt(i);
-				du["Benj. Hoch. FDR"] = NumUtils.RoundSignificantDigits(r.GetBhAt(i), 5);
-				t.AddRow(du);
+				row["P value"] = NumUtils.RoundSignificantDigits(r.GetPvalueAt(i), 5);
+				row["Difference"] = NumUtils.RoundSignificantDigits(r.GetDistanceAt(i), 5);
+				row["Size"] = r.GetSizeAt(i);
+				row["Benj. Hoch. FDR"] = NumUtils.RoundSignificantDigits(r.GetBhAt(i), 5);
+				t.AddRow(row);
 			}
 			return t;
 		}
@@ -80,10 +80,8 @@ namespace PluginBase2.Pca {
 			}
 			t.AddColumn("Symbol color", 60, ColumnType.Color, "", true);
 			t.AddColumn("Symbol type", 60, ColumnType.Integer, "",
-				(g1, selected, o, width, x1, y1) => {
-					var g=g1;
-					int so=(int) o;
-					var st = SymbolType.allSymbols[so];
+				(g, selected, o, width, x1, y1) => {
+					var st = SymbolType.allSymbols[(int) o];
 					// Selected rows are drawn in white so the symbol stays visible on the
 					// selection highlight.
 					if (selected) {
@@ -96,11 +94,11 @@ namespace PluginBase2.Pca {
 			t.AddColumn("Show label", 50, ColumnType.Text, "", true);
 			t.AddColumn("3D symbol type", 60, ColumnType.Integer, "", true);
 			t.AddColumn("3D symbol size", 60, ColumnType.Integer, "", true);
-			foreach (string name1 in mdata.CategoryColumnNames) {
-				t.AddColumn(name1, 70, ColumnType.Text, "");
+			foreach (string name in mdata.CategoryColumnNames) {
+				t.AddColumn(name, 70, ColumnType.Text, "");
 			}
-			foreach (string name2 in mdata.NumericColumnNames) {
-				t.AddColumn(name2, 70, ColumnType.Numeric, "");
+			foreach (string name in mdata.NumericColumnNames) {
+				t.AddColumn(name, 70, ColumnType.Numeric, "");
 			}
 			loadingsColorIndex = t.GetColumnIndex("Symbol color");
 			loadingsTypeIndex = t.GetColumnIndex("Symbol type");
@@ -159,10 +157,8 @@ namespace PluginBase2.Pca {
 			t.AddColumn("Name", 70, ColumnType.Text, "", true);
 			t.AddColumn("Symbol color", 60, ColumnType.Color, "", true);
 			t.AddColumn("Symbol type", 60, ColumnType.Integer, "",
-				(g1, selected, o, width, x1, y1) => {
-					var g=g1;
-					int so=(int) o;
-					var st = SymbolType.allSymbols[so];
+				(g, selected, o, width, x1, y1) => {
+					var st = SymbolType.allSymbols[(int) o];
 					if (selected) {
 						st.Draw(13, x1 + 9, y1 + 11, g, Pens2.White, Brushes2.White);
 					} else {

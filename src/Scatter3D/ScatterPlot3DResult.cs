@@ -47,12 +47,10 @@ namespace PluginBase2.Scatter3D
             // Foreground
             table.AddColumn("Symbol color", 60, ColumnType.COLOR, "", true);
             // The symbol type is rendered with a RenderTableCell.
-            table.AddColumn("Symbol type", 60, ColumnType.TEXT, "", (IGraphics g1, bool selected, object o, int width, int x1, int y1) => {
-                IGraphics g = g1;
+            table.AddColumn("Symbol type", 60, ColumnType.TEXT, "", (IGraphics g, bool selected, object o, int width, int x1, int y1) => {
                 // The cell value is an index into SymbolType.allSymbols, so it must stay within
                 // that array's bounds.
-                int ind = (int)o;
-                SymbolType symbol = SymbolType.allSymbols[ind];
+                SymbolType symbol = SymbolType.allSymbols[(int)o];
                 // Selected rows draw the symbol in white, unselected rows in black.
                 if (selected)
                     symbol.Draw(13, x1 + 9f, y1 + 11, g, Pens2.White, Brushes2.White);
@@ -110,9 +108,8 @@ namespace PluginBase2.Scatter3D
                 row[catColIndices[i]] = StringUtils.Concat(";", matrixData.GetCategoryColumnAt(i)[rowInd]);
             for (int i = 0; i < matrixData.NumericColumnNames.Count; i++)
                 row[numColIndices[i]] = matrixData.NumericColumns[i][rowInd];
-            BaseLibS.Num.Matrix.MatrixIndexer vd = matrixData.Values;
             for (int i = 0; i < matrixData.ColumnNames.Count; i++)
-                row[exColIndices[i]] = vd.Get(rowInd, i);
+                row[exColIndices[i]] = matrixData.Values.Get(rowInd, i);
 
             return row.ItemArray;
         }
