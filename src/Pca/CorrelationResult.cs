@@ -74,7 +74,7 @@ namespace PluginBase2.Pca
         /// <summary>
         /// Returns the stored difference, which is the value Sort orders by.
         /// </summary>
-        public double GetDistanceAt(int i) {
+        public double GetDifferenceAt(int i) {
             return allDiffs[i];
         }
 

@@ -61,7 +61,7 @@ namespace PluginBase2.Pca {
 				// Values are rounded to five significant digits for display only; 0.000123456 is
 				// shown as 0.00012346.
 				row["P value"] = NumUtils.RoundSignificantDigits(r.GetPvalueAt(i), 5);
-				row["Difference"] = NumUtils.RoundSignificantDigits(r.GetDistanceAt(i), 5);
+				row["Difference"] = NumUtils.RoundSignificantDigits(r.GetDifferenceAt(i), 5);
 				row["Size"] = r.GetSizeAt(i);
 				row["Benj. Hoch. FDR"] = NumUtils.RoundSignificantDigits(r.GetBhAt(i), 5);
 				t.AddRow(row);

@@ -50,7 +50,7 @@ namespace PluginBase2.Scatter3D
         /// Returns an empty parameter set, so no settings dialog content is needed and errorString
         /// is left unchanged.
         /// </summary>
-        public Parameters GetParameters(IMatrixData matrixdData, ref string errorString) => new Parameters();
+        public Parameters GetParameters(IMatrixData mdata, ref string errorString) => new Parameters();
 
         #endregion
     }
