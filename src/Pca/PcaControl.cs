@@ -141,12 +141,12 @@ namespace PluginBase2.Pca
             // Loadings points are matrix rows, so their label choices come from string and
             // category columns. Projections points are matrix columns, so below they use a "Names"
             // entry followed by category rows.
-            loadingsScatterPlot1D.SetLabelOptions(ArrayUtils.Concat(((IDataWithAnnotationColumns)result.mdata).StringColumnNames, ((IDataWithAnnotationColumns)result.mdata).CategoryColumnNames), 0, UpdateLabelsLoadings1D);
-            loadingsScatterPlot2D.SetLabelOptions(ArrayUtils.Concat(((IDataWithAnnotationColumns)result.mdata).StringColumnNames, ((IDataWithAnnotationColumns)result.mdata).CategoryColumnNames), 0, UpdateLabelsLoadings2D);
-            loadingsScatterPlot3D.SetLabelOptions(ArrayUtils.Concat(((IDataWithAnnotationColumns)result.mdata).StringColumnNames, ((IDataWithAnnotationColumns)result.mdata).CategoryColumnNames), UpdateLabelsLoadings3D);
-            projectionsScatterPlot1D.SetLabelOptions(ArrayUtils.Concat(new[] {"Names"}, ((IDataWithAnnotationRows)result.mdata).CategoryRowNames), 0, UpdateLabelsProjections1D);
-            projectionsScatterPlot2D.SetLabelOptions(ArrayUtils.Concat(new[] {"Names"}, ((IDataWithAnnotationRows)result.mdata).CategoryRowNames), 0, UpdateLabelsProjections2D);
-            projectionsScatterPlot3D.SetLabelOptions(ArrayUtils.Concat(new[] {"Names"}, ((IDataWithAnnotationRows)result.mdata).CategoryRowNames), UpdateLabelsProjections3D);
+            loadingsScatterPlot1D.SetLabelOptions(ArrayUtils.Concat(result.mdata.StringColumnNames, result.mdata.CategoryColumnNames), 0, UpdateLabelsLoadings1D);
+            loadingsScatterPlot2D.SetLabelOptions(ArrayUtils.Concat(result.mdata.StringColumnNames, result.mdata.CategoryColumnNames), 0, UpdateLabelsLoadings2D);
+            loadingsScatterPlot3D.SetLabelOptions(ArrayUtils.Concat(result.mdata.StringColumnNames, result.mdata.CategoryColumnNames), UpdateLabelsLoadings3D);
+            projectionsScatterPlot1D.SetLabelOptions(ArrayUtils.Concat(new[] {"Names"}, result.mdata.CategoryRowNames), 0, UpdateLabelsProjections1D);
+            projectionsScatterPlot2D.SetLabelOptions(ArrayUtils.Concat(new[] {"Names"}, result.mdata.CategoryRowNames), 0, UpdateLabelsProjections2D);
+            projectionsScatterPlot3D.SetLabelOptions(ArrayUtils.Concat(new[] {"Names"}, result.mdata.CategoryRowNames), UpdateLabelsProjections3D);
 
             component1Box.SelectedIndexChanged += Component1Box_OnSelectionChanged;
             component2Box.SelectedIndexChanged += Component2Box_OnSelectionChanged;
@@ -580,8 +580,7 @@ namespace PluginBase2.Pca
                 catNames[i] = (string)model.GetEntry(row, catNameColumn);
                 values[i] = (string)model.GetEntry(row, valueColumn);
             }
-            int[] indices = ProjectionsGetIndicesOf(nRows, result.mdata, catNames, values);
-            return indices;
+            return ProjectionsGetIndicesOf(nRows, result.mdata, catNames, values);
         }
 
         /// <summary>
@@ -606,8 +605,7 @@ namespace PluginBase2.Pca
                 catNames[i] = (string)model.GetEntry(row, catNameColumn);
                 values[i] = (string)model.GetEntry(row, valueColumn);
             }
-            int[] indices = LoadingsGetIndicesOf(nRows, result.mdata, catNames, values);
-            return indices;
+            return LoadingsGetIndicesOf(nRows, result.mdata, catNames, values);
         }
 
         /// <summary>
@@ -1302,17 +1300,17 @@ namespace PluginBase2.Pca
                 MessageBox.Show(Utils.Properties.Resources.Please_select_some_rows);
                 return;
             }
-            var dialog1 = new IntQueryForm(4, 1, 100);
-            if (dialog1.ShowDialog() == DialogResult.OK)
+            var dialog = new IntQueryForm(4, 1, 100);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                var symbolSize = dialog1.Value;
+                var symbolSize = dialog.Value;
                 var rows = LoadingsGetPointIndices(selectedRows);
                 foreach (int row in rows)
                 {
                     result.loadingsTable.SetEntry(row, result.loadingsSizeIndex, symbolSize);
                 }
             }
-            dialog1.Dispose();
+            dialog.Dispose();
             loadingsTableView.Invalidate(true);
             loadingsScatterPlot2D.InvalidateData();
             loadingsScatterPlot2D.Invalidate(true);
