@@ -59,7 +59,7 @@ namespace PluginBase2.Pca
             this.toolStrip4 = new System.Windows.Forms.ToolStrip();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.projectionsScatterPlot1D = new PluginBase.Scatter.ScatterPlotView2();
-            this.panel = new System.Windows.Forms.Button();
+            this.hidePanelButton1D = new System.Windows.Forms.Button();
             this.loadingsScatterPlot1D = new PluginBase.Scatter.ScatterPlotView2();
             this.projectionsScatterPlot2D = new PluginBase.Scatter.ScatterPlotView2();
             this.loadingsScatterPlot2D = new PluginBase.Scatter.ScatterPlotView2();
@@ -98,8 +98,8 @@ namespace PluginBase2.Pca
             this.categories3DSymbolSizeButtonLoading = new System.Windows.Forms.ToolStripButton();
             this.multipleColorsButtonLoading = new System.Windows.Forms.ToolStripButton();
             this.multipleSymbolsButtonLoading = new System.Windows.Forms.ToolStripButton();
-            this.panel2 = new System.Windows.Forms.Button();
-            this.panel3 = new System.Windows.Forms.Button();
+            this.hidePanelButton2D = new System.Windows.Forms.Button();
+            this.hidePanelButton3D = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -192,7 +192,7 @@ namespace PluginBase2.Pca
             // 
             // splitContainer2.Panel2
             // 
-            this.splitContainer2.Panel2.Controls.Add(this.panel);
+            this.splitContainer2.Panel2.Controls.Add(this.hidePanelButton1D);
             this.splitContainer2.Panel2.Controls.Add(this.loadingsScatterPlot1D);
             this.splitContainer2.Size = new System.Drawing.Size(508, 413);
             this.splitContainer2.SplitterDistance = 181;
@@ -222,7 +222,7 @@ namespace PluginBase2.Pca
             // 
             // splitContainer4.Panel2
             // 
-            this.splitContainer4.Panel2.Controls.Add(this.panel2);
+            this.splitContainer4.Panel2.Controls.Add(this.hidePanelButton2D);
             this.splitContainer4.Panel2.Controls.Add(this.loadingsScatterPlot2D);
             this.splitContainer4.Size = new System.Drawing.Size(508, 413);
             this.splitContainer4.SplitterDistance = 181;
@@ -252,7 +252,7 @@ namespace PluginBase2.Pca
             // 
             // splitContainer5.Panel2
             // 
-            this.splitContainer5.Panel2.Controls.Add(this.panel3);
+            this.splitContainer5.Panel2.Controls.Add(this.hidePanelButton3D);
             this.splitContainer5.Panel2.Controls.Add(this.loadingsScatterPlot3D);
             this.splitContainer5.Size = new System.Drawing.Size(508, 413);
             this.splitContainer5.SplitterDistance = 181;
@@ -542,15 +542,15 @@ namespace PluginBase2.Pca
             this.projectionsScatterPlot1D.YLabel = "y";
             this.projectionsScatterPlot1D.YValues = null;
             // 
-            // panel
+            // hidePanelButton1D
             // 
-            this.panel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel.Image = global::PluginBase2.Properties.Resources.hide;
-            this.panel.Location = new System.Drawing.Point(485, 205);
-            this.panel.Name = "panel";
-            this.panel.Size = new System.Drawing.Size(23, 23);
-            this.panel.TabIndex = 2;
-            this.panel.UseVisualStyleBackColor = true;
+            this.hidePanelButton1D.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.hidePanelButton1D.Image = global::PluginBase2.Properties.Resources.hide;
+            this.hidePanelButton1D.Location = new System.Drawing.Point(485, 205);
+            this.hidePanelButton1D.Name = "hidePanelButton1D";
+            this.hidePanelButton1D.Size = new System.Drawing.Size(23, 23);
+            this.hidePanelButton1D.TabIndex = 2;
+            this.hidePanelButton1D.UseVisualStyleBackColor = true;
             // 
             // loadingsScatterPlot1D
             // 
@@ -956,27 +956,27 @@ namespace PluginBase2.Pca
             this.multipleSymbolsButtonLoading.Size = new System.Drawing.Size(23, 22);
             this.multipleSymbolsButtonLoading.ToolTipText = "Multiple symbols";
             // 
-            // panel2
+            // hidePanelButton2D
             // 
-            this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel2.Image = global::PluginBase2.Properties.Resources.hide;
-            this.panel2.Location = new System.Drawing.Point(485, 205);
-            this.panel2.Margin = new System.Windows.Forms.Padding(0);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(23, 23);
-            this.panel2.TabIndex = 2;
-            this.panel2.UseVisualStyleBackColor = true;
+            this.hidePanelButton2D.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.hidePanelButton2D.Image = global::PluginBase2.Properties.Resources.hide;
+            this.hidePanelButton2D.Location = new System.Drawing.Point(485, 205);
+            this.hidePanelButton2D.Margin = new System.Windows.Forms.Padding(0);
+            this.hidePanelButton2D.Name = "hidePanelButton2D";
+            this.hidePanelButton2D.Size = new System.Drawing.Size(23, 23);
+            this.hidePanelButton2D.TabIndex = 2;
+            this.hidePanelButton2D.UseVisualStyleBackColor = true;
             // 
-            // panel3
+            // hidePanelButton3D
             // 
-            this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel3.Image = global::PluginBase2.Properties.Resources.hide;
-            this.panel3.Location = new System.Drawing.Point(488, 208);
-            this.panel3.Margin = new System.Windows.Forms.Padding(0);
-            this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(23, 23);
-            this.panel3.TabIndex = 1;
-            this.panel3.UseVisualStyleBackColor = true;
+            this.hidePanelButton3D.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.hidePanelButton3D.Image = global::PluginBase2.Properties.Resources.hide;
+            this.hidePanelButton3D.Location = new System.Drawing.Point(488, 208);
+            this.hidePanelButton3D.Margin = new System.Windows.Forms.Padding(0);
+            this.hidePanelButton3D.Name = "hidePanelButton3D";
+            this.hidePanelButton3D.Size = new System.Drawing.Size(23, 23);
+            this.hidePanelButton3D.TabIndex = 1;
+            this.hidePanelButton3D.UseVisualStyleBackColor = true;
             // 
             // PcaControl
             // 
@@ -1104,8 +1104,8 @@ namespace PluginBase2.Pca
         private System.Windows.Forms.ToolStripButton points3DSymbolSizeButtonProj;
         private UtilsWf.Scatter3D.ScatterPlot3D projectionsScatterPlot3D;
         private UtilsWf.Scatter3D.ScatterPlot3D loadingsScatterPlot3D;
-        private System.Windows.Forms.Button panel;
-        private System.Windows.Forms.Button panel2;
-        private System.Windows.Forms.Button panel3;
+        private System.Windows.Forms.Button hidePanelButton1D;
+        private System.Windows.Forms.Button hidePanelButton2D;
+        private System.Windows.Forms.Button hidePanelButton3D;
     }
 }

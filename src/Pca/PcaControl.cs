@@ -27,7 +27,7 @@ namespace PluginBase2.Pca
         private readonly Action<IData> createNewMatrix;
         private readonly PcaResult result;
 
-        public bool pressbutton = true;
+        public bool panelShown = true;
 
         public PcaControl(PcaResult result, Action<IData> createNewMatrix)
         {
@@ -185,13 +185,13 @@ namespace PluginBase2.Pca
             categoriesShowLabelsButtonLoading.Click += CategoriesShowLabelsButtonLoading_OnClick;
             categoriesShowLabelsButtonProj.Click += CategoriesShowLabelsButtonProj_OnClick;
 
-            panel.Visible = false;
-            panel2.Visible = false;
-            panel3.Visible = false;
+            hidePanelButton1D.Visible = false;
+            hidePanelButton2D.Visible = false;
+            hidePanelButton3D.Visible = false;
 
-            panel.Click += hidePanel_OnClick;
-            panel2.Click += hidePanel_OnClick;
-            panel3.Click += hidePanel_OnClick;
+            hidePanelButton1D.Click += hidePanel_OnClick;
+            hidePanelButton2D.Click += hidePanel_OnClick;
+            hidePanelButton3D.Click += hidePanel_OnClick;
 
             // Setting SelectedIndex fires the handlers that load axis values into the plots, so
             // this must come after the handlers are attached. Math.Min keeps the second and third
@@ -209,24 +209,24 @@ namespace PluginBase2.Pca
         }
 
         /// <summary>
-        /// Toggles the right-hand table pane. pressbutton records the current state, so true means
+        /// Toggles the right-hand table pane. panelShown records the current state, so true means
         /// the pane is shown and the next click hides it. All three hide buttons share this
         /// handler, so the state is shared across the 1D, 2D and 3D tabs.
         /// </summary>
         public void hidePanel_OnClick(object sender, EventArgs e)
         {
-            if (pressbutton)
+            if (panelShown)
             {
                 tabControl1.Visible = false;
                 splitContainer1.Panel2Collapsed = true;
                 splitContainer1.Panel2.Hide();
-                pressbutton = false;
+                panelShown = false;
             }
             else
             {
                 tabControl1.Visible = true;
                 splitContainer1.Panel2Collapsed = false;
-                pressbutton = true;
+                panelShown = true;
             }
         }
 
