@@ -707,7 +707,7 @@ namespace PluginBase2.Pca
             // pointsSymbolColorButtonProj
             // 
             this.pointsSymbolColorButtonProj.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.pointsSymbolColorButtonProj.Image = global::PluginBase2.Properties.Resources.colorzc;
+            this.pointsSymbolColorButtonProj.Image = global::PluginBase2.Properties.Resources.color;
             this.pointsSymbolColorButtonProj.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.pointsSymbolColorButtonProj.Name = "pointsSymbolColorButtonProj";
             this.pointsSymbolColorButtonProj.Size = new System.Drawing.Size(23, 22);
@@ -761,7 +761,7 @@ namespace PluginBase2.Pca
             // categoriesSymbolColorButtonProj
             // 
             this.categoriesSymbolColorButtonProj.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.categoriesSymbolColorButtonProj.Image = global::PluginBase2.Properties.Resources.colorzc;
+            this.categoriesSymbolColorButtonProj.Image = global::PluginBase2.Properties.Resources.color;
             this.categoriesSymbolColorButtonProj.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.categoriesSymbolColorButtonProj.Name = "categoriesSymbolColorButtonProj";
             this.categoriesSymbolColorButtonProj.Size = new System.Drawing.Size(23, 22);
@@ -833,7 +833,7 @@ namespace PluginBase2.Pca
             // pointsSymbolColorButtonLoading
             // 
             this.pointsSymbolColorButtonLoading.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.pointsSymbolColorButtonLoading.Image = global::PluginBase2.Properties.Resources.colorzc;
+            this.pointsSymbolColorButtonLoading.Image = global::PluginBase2.Properties.Resources.color;
             this.pointsSymbolColorButtonLoading.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.pointsSymbolColorButtonLoading.Name = "pointsSymbolColorButtonLoading";
             this.pointsSymbolColorButtonLoading.Size = new System.Drawing.Size(23, 22);
@@ -887,7 +887,7 @@ namespace PluginBase2.Pca
             // categoriesSymbolColorButtonLoading
             // 
             this.categoriesSymbolColorButtonLoading.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.categoriesSymbolColorButtonLoading.Image = global::PluginBase2.Properties.Resources.colorzc;
+            this.categoriesSymbolColorButtonLoading.Image = global::PluginBase2.Properties.Resources.color;
             this.categoriesSymbolColorButtonLoading.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.categoriesSymbolColorButtonLoading.Name = "categoriesSymbolColorButtonLoading";
             this.categoriesSymbolColorButtonLoading.Size = new System.Drawing.Size(23, 22);

@@ -60,9 +60,9 @@ namespace PluginBase2.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap colorzc {
+        internal static System.Drawing.Bitmap color {
             get {
-                object obj = ResourceManager.GetObject("colorzc", resourceCulture);
+                object obj = ResourceManager.GetObject("color", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
