@@ -134,9 +134,9 @@ namespace PluginBase2.Pca
             projectionsScatterPlot2D.mainView.GetPointProperties = GetProjectionsSymbolProperties;
             projectionsScatterPlot3D.GetPointProperties = GetProjectionsSymbolProperties3D;
 
-            loadingsCategoriesTableView.SelectionChanged += LoadingsEnrichmentDataGridViewSelectionChanged;
+            loadingsCategoriesTableView.SelectionChanged += LoadingsCategoriesTableViewOnSelectionChanged;
             projectionsCategoriesTableView.TableModel = InitSampleCategoriesTable();
-            projectionsCategoriesTableView.SelectionChanged += CategoriesTableViewOnSelectionChanged;
+            projectionsCategoriesTableView.SelectionChanged += ProjectionsCategoriesTableViewOnSelectionChanged;
             
             // Loadings points are matrix rows, so their label choices come from string and
             // category columns. Projections points are matrix columns, so below they use a "Names"
@@ -295,7 +295,7 @@ namespace PluginBase2.Pca
             loadingsScatterPlot3D?.SetLabels(loadingsNameInfo.GetRowNames());
         }
 
-        private void CategoriesTableViewOnSelectionChanged(object sender, EventArgs e)
+        private void ProjectionsCategoriesTableViewOnSelectionChanged(object sender, EventArgs e)
         {
             int[] selectedRows = projectionsCategoriesTableView.GetSelectedRows();
             projectionsTableView.SetSelectedRows(ProjectionsGetPointIndices(selectedRows));
@@ -335,7 +335,7 @@ namespace PluginBase2.Pca
             return sampleAnnotationData;
         }
 
-        private void LoadingsEnrichmentDataGridViewSelectionChanged(object sender, EventArgs e)
+        private void LoadingsCategoriesTableViewOnSelectionChanged(object sender, EventArgs e)
         {
             var selectedRows = loadingsCategoriesTableView.GetSelectedRows();
             loadingsTableView.SetSelectedRows(LoadingsGetPointIndices(selectedRows));
@@ -562,7 +562,7 @@ namespace PluginBase2.Pca
         /// can get its own color or symbol. With nothing selected it returns all -1, so no point is
         /// changed.
         /// </summary>
-        private int[] ProjectionsGetPointIndices2(IList<int> rows)
+        private int[] ProjectionsGetValueIndices(IList<int> rows)
         {
             var nRows = (int)result.projectionsTable.RowCount;
             if (rows.Count == 0)
@@ -584,10 +584,10 @@ namespace PluginBase2.Pca
         }
 
         /// <summary>
-        /// The loadings counterpart of ProjectionsGetPointIndices2. Its result is indexed by
+        /// The loadings counterpart of ProjectionsGetValueIndices. Its result is indexed by
         /// loadings table row and holds the matched value index or -1.
         /// </summary>
-        private int[] LoadingsGetPointIndices2(IList<int> rows)
+        private int[] LoadingsGetValueIndices(IList<int> rows)
         {
             var nRows = (int)result.loadingsTable.RowCount;
             if (rows.Count == 0)
@@ -1081,7 +1081,7 @@ namespace PluginBase2.Pca
                 MessageBox.Show(Utils.Properties.Resources.Please_select_some_rows);
                 return;
             }
-            int[] rows = ProjectionsGetPointIndices2(selectedRows);
+            int[] rows = ProjectionsGetValueIndices(selectedRows);
             // Here i is the point, which is the table row, and row is the index of the matched
             // category value. The color therefore follows the value, so every point sharing a
             // value gets the same predefined color, and points with -1 keep their color.
@@ -1108,7 +1108,7 @@ namespace PluginBase2.Pca
                 MessageBox.Show(Utils.Properties.Resources.Please_select_some_rows);
                 return;
             }
-            int[] rows = ProjectionsGetPointIndices2(selectedRows);
+            int[] rows = ProjectionsGetValueIndices(selectedRows);
             for (int i = 0; i < rows.Length; i++)
             {
                 int row = rows[i];
@@ -1336,7 +1336,7 @@ namespace PluginBase2.Pca
                 MessageBox.Show(Utils.Properties.Resources.Please_select_some_rows);
                 return;
             }
-            int[] rows = LoadingsGetPointIndices2(selectedRows);
+            int[] rows = LoadingsGetValueIndices(selectedRows);
             // Here i is the loadings row and row is the index of the matched category value. The
             // color follows the value, and rows with -1 keep their color.
             for (int i = 0; i < rows.Length; i++)
@@ -1362,7 +1362,7 @@ namespace PluginBase2.Pca
                 MessageBox.Show(Utils.Properties.Resources.Please_select_some_rows);
                 return;
             }
-            int[] rows = LoadingsGetPointIndices2(selectedRows);
+            int[] rows = LoadingsGetValueIndices(selectedRows);
             for (int i = 0; i < rows.Length; i++)
             {
                 int row = rows[i];
